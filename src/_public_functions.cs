@@ -99,7 +99,7 @@ namespace BridaTia
             try
             {
                 string directory = Application.CommonAppDataPath;
-                string getDirPath = directory.Substring(0, directory.LastIndexOf("\\") + 1);
+                string getDirPath = directory.Substring(0, directory.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                 if (!Directory.Exists(getDirPath))
                     Directory.CreateDirectory(getDirPath);
@@ -412,7 +412,7 @@ namespace BridaTia
                 string filePath = Application.CommonAppDataPath + @"/";
                 StackTrace st = new StackTrace(excep);
                 Assembly thisasm = Assembly.GetExecutingAssembly();
-                var fullName = st.GetFrames().Select(f => f.GetMethod()).First(m => m.Module.Assembly == thisasm).Name;
+                var fullName = st.GetFrames().Select(f => f.GetMethod()).First(m => m != null && m.Module.Assembly == thisasm).Name;
 
                 string logFile = "log_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
                 string fileContent = DateTime.Now + @"	" + fullName + @"		" + excep.ToString() + "\n\n";

@@ -180,7 +180,7 @@ namespace BridaTia {
         private void btAppStatusTest_Click(object sender, System.EventArgs e) {
             try {
                 string destinoDir = _public_variables.APPLICATION_SERVER_DIR;
-                string rootApplicationdir = Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf("\\") + 1));
+                string rootApplicationdir = Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1));
                 string xamppFileZip = (rootApplicationdir + "xampp_pre_config.zip");
                 bool extractionDataBase = false;
                 if (File.Exists(xamppFileZip)) {
@@ -233,7 +233,7 @@ namespace BridaTia {
             if ((type == 3)) {
                 fileName = "AnyDesk_1.exe";
             }
-            fileExecutable = (Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf("\\") + 1)) + fileName);
+            fileExecutable = (Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1)) + fileName);
             if (File.Exists(fileExecutable)) {
                 if ((type == 1)) {
                     MessageBox.Show(("A pasta de instalação (Installation folder) deve ser obrigatoriamente: \n\n" + (_public_variables.APPLICATION_SERVER_DIR + ("\n\nPara evitar erros, foi copiado o nome da pasta"))));
@@ -297,7 +297,7 @@ namespace BridaTia {
         private void btAppStatusRestore_Click(object sender, System.EventArgs e) {
             try {
                 string dirAppPath = (_public_variables.APPLICATION_SERVER_DIR + "/");
-                string rootApplicationdir = Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf("\\") + 1));
+                string rootApplicationdir = Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1));
                 string phpIniZipFile = (rootApplicationdir + "php_ini.zip");
                 string libsodiumZipFile = (rootApplicationdir + "libsodium.zip");
                 string apachConfZip = (rootApplicationdir + "sdesktop_suite.zip");
