@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using BridaTia;
+using Newtonsoft.Json;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace BridaTia.Tests
+{
+    // Runs the program's forms as BridaTia.exe in its build folder, with a server folder of the test's own
+    // saved in server.txt, reads and answers its message boxes, and stops the servers it started.
+    public abstract class Harness : IDisposable
+    {
+        [DllImport("__Internal")]
+        static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+        protected static readonly string BinDir = Path.GetDirectoryName(new Uri(typeof(Harness).Assembly.CodeBase).LocalPath);
+        protected static readonly string BrowserLog = Path.GetFullPath(Path.Combine(BinDir, "../../../../stubs/browser/chrome.exe.log"));
+        protected readonly string ServerDir = Path.Combine(Path.GetTempPath(), "bridatia-" + Guid.NewGuid().ToString("N"));
+        protected readonly List<string> Messages = new List<string>();
+        protected Action<Form> OnDialog;
+        readonly Queue<DialogResult> answers = new Queue<DialogResult>();
+        readonly HashSet<Form> answered = new HashSet<Form>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        static Harness()
+        {
+            // Application.ExecutablePath is the first command-line argument under Mono
+            mono_runtime_set_main_args(1, new[] { Path.Combine(BinDir, "BridaTia.exe") });
+            Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(BrowserLog) + ":" + Environment.GetEnvironmentVariable("PATH"));
+        }
+
+        protected Harness()
+        {
+            Directory.CreateDirectory(ServerDir);
+            File.Delete(BrowserLog);
+            _public_variables.DEVELOPMENT_STATUS = false;
+            _public_variables.APPLICATION_SERVER_DIR = ServerDir;
+            SaveSettings(new _public_functions._dbAuth { applicationpath = _public_functions.base64Encode(ServerDir) });
+            timer.Tick += AnswerOpenBoxes;
+            timer.Start();
+        }
+
+        protected static string SettingsFile => Path.Combine(_public_functions.directiryLocal(), "server.txt");
+
+        private protected static void SaveSettings(_public_functions._dbAuth settings)
+        {
+            File.WriteAllText(SettingsFile, _public_functions.base64Encode(JsonConvert.SerializeObject(settings)));
+            _public_functions.getServersParams();
+        }
+
+        // the answers, in order, to the message boxes that the next steps show
+        protected void Answer(params DialogResult[] results)
+        {
+            foreach (DialogResult result in results) answers.Enqueue(result);
+        }
+
+        void AnswerOpenBoxes(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!form.Visible || answered.Contains(form)) continue;
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    answered.Add(form);
+                    Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                    form.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
+                }
+                else if (form.Modal && OnDialog != null)
+                {
+                    answered.Add(form);
+                    OnDialog(form);
+                }
+            }
+        }
+
+        protected static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        protected static void Click(Form form, string button) => Field<Button>(form, button).PerformClick();
+
+        protected static formSetting ShowSettings()
+        {
+            formSetting form = new formSetting();
+            form.Show();
+            return form;
+        }
+
+        // what a user does after "install pre-configured server" here: unpack the bundle, give the scripts their run bits
+        protected void InstallBundle()
+        {
+            _public_functions.extraxtFile(Path.Combine(BinDir, "xampp_pre_config.zip"), ServerDir);
+            Process.Start("chmod", "+x " + ServerDir + "/apache_start.bat " + ServerDir + "/mysql_start.bat").WaitForExit();
+        }
+
+        protected static string[] BrowserAddresses() => File.Exists(BrowserLog) ? File.ReadAllLines(BrowserLog) : new string[0];
+
+        protected static bool Running(string processName) => Process.GetProcessesByName(processName).Length > 0;
+
+        protected static bool Answers(int port)
+        {
+            using (TcpClient client = new TcpClient())
+            {
+                try { client.Connect("localhost", port); return true; }
+                catch (SocketException) { return false; }
+            }
+        }
+
+        protected static bool WaitFor(Func<bool> condition, int seconds = 60)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Thread.Sleep(200))
+            {
+                Application.DoEvents();
+                if (condition()) return true;
+            }
+            return condition();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+            foreach (string name in new[] { "httpd", "mysqld", "snodeserver" })
+                foreach (Process process in Process.GetProcessesByName(name)) process.Kill();
+            WaitFor(() => !Running("httpd") && !Running("mysqld") && !Running("snodeserver"), 20);
+            Directory.Delete(ServerDir, true);
+        }
+    }
+}
