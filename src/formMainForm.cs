@@ -80,6 +80,7 @@ namespace BridaTia
                     var ask = MessageBox.Show("Verificamos que o servidor aplicacional ainda não foi instalado no directório: \n\n" + serverDir + "\n\nDeseja instalar o servidor aplicacional agora?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (ask == DialogResult.No) { return;}
 
+                    FORM.TabControl1.SelectedTab = FORM.tabAppServer;
                     FORM.btAppStatusInstallServerPreConfig.PerformClick();
 
                 }

@@ -87,6 +87,10 @@ namespace BridaTia.Tests
 
         protected static void Click(Form form, string button) => Field<Button>(form, button).PerformClick();
 
+        // a handler the designer wires to an event that a test can't raise as a user does (a timer's tick)
+        protected static void Raise(object owner, string handler) =>
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
+
         protected static formSetting ShowSettings()
         {
             formSetting form = new formSetting();

@@ -1,5 +1,7 @@
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,6 +26,47 @@ namespace BridaTia.Tests
             Assert.Equal(2, Messages.Count);
             Assert.StartsWith("Erro ao iniciar servidor aplicacional.", Messages[0]);
             Assert.Contains("ainda não foi instalado no directório: \n\n" + ServerDir, Messages[1]);
+        }
+
+        [Fact]
+        public void StartWithEmptyServerFolderInstallsServerWhenUserSaysYes()
+        {
+            Answer(DialogResult.No, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.No);
+            new formMainForm().Show();
+
+            Assert.True(File.Exists(ServerDir + "/apache_start.bat"));
+            Assert.Equal("Deseja restaurar os aplicativos?", Messages.Last());
+        }
+
+        [Fact]
+        public void StartWithInstalledServerStartsServersAndOpensSetupPage()
+        {
+            InstallBundle();
+            _public_functions.extraxtFile(Path.Combine(BinDir, "sdesktop_suite.zip"), ServerDir + "/htdocs");
+            File.WriteAllText(ServerDir + "/htdocs/ssetting_desk/_APPLICATION_NEED_DB_REVIEW.txt", "1");
+            new formMainForm().Show();
+
+            Assert.Empty(Messages);
+            Assert.True(WaitFor(() => Running("httpd") && Running("mysqld") && Running("snodeserver")));
+            Assert.True(WaitFor(() => File.Exists(ServerDir + "/htdocs/snodeserver/updater.exe.log")));
+            string address = BrowserAddresses().Single();
+            Assert.StartsWith("@localhost:25320/ssetting_desk/v4/app/Setup/SetupQuick.html?mac=", address);
+            Assert.True(WaitFor(() => Answers(25320)));
+            Assert.Contains("ssetting_desk", new WebClient().DownloadString("http://" + address.Substring(1)));
+        }
+
+        [Fact]
+        public void NodeServerTimerRestartsNodeServer()
+        {
+            InstallBundle();
+            _public_functions.startNodeServer();
+            Assert.True(WaitFor(() => Running("snodeserver")));
+            int before = Process.GetProcessesByName("snodeserver").Single().Id;
+
+            Raise(new formMainForm(), "timerForNodeServer_Tick");
+
+            Assert.True(WaitFor(() => Process.GetProcessesByName("snodeserver").Any(p => p.Id != before)));
+            Assert.StartsWith("Servidor aplicacional reiniciado as ", Messages.Single());
         }
     }
 }

@@ -4,4 +4,4 @@
 cd "$(dirname "$0")/mysql"
 [ -e bin/mysqld ] || { mkdir -p bin && cp /usr/sbin/mariadbd bin/mysqld; }
 [ -d data/mysql ] || mariadb-install-db --no-defaults --user=root --datadir="$PWD/data" --auth-root-authentication-method=normal > /dev/null
-exec bin/mysqld --no-defaults --user=root --datadir="$PWD/data" --socket="$PWD/mysql.sock" --port=3306 --bind-address=127.0.0.1 --init-file="$PWD/init.sql"
+bin/mysqld --no-defaults --user=root --datadir="$PWD/data" --socket="$PWD/mysql.sock" --port=3306 --bind-address=127.0.0.1 --init-file="$PWD/init.sql" > mysqld.log 2>&1 &
