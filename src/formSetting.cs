@@ -496,8 +496,8 @@ namespace BridaTia {
                         for (int x = 20; (x <= 50000); x = (x + 1)) {
                             toFind = (textoExtensao + x);
                             if ((x.ToString() != portArbitario)) {
-                                if (conteudoHttpConf.Contains(toFind)) {
-                                    conteudoHttpConf = conteudoHttpConf.Replace(toFind, (textoExtensao + portArbitario));
+                                if (System.Text.RegularExpressions.Regex.IsMatch(conteudoHttpConf, toFind + "\\b")) {
+                                    conteudoHttpConf = System.Text.RegularExpressions.Regex.Replace(conteudoHttpConf, toFind + "\\b", (textoExtensao + portArbitario));
                                     finalMsg = (finalMsg + (toFind + ("  ->  " + (textoExtensao + (portArbitario + "\n")))));
                                     foundPort = true;
                                     break;

@@ -33,8 +33,7 @@ namespace BridaTia.Tests
 
         static Harness()
         {
-            // Application.ExecutablePath is the first command-line argument under Mono
-            mono_runtime_set_main_args(1, new[] { Path.Combine(BinDir, "BridaTia.exe") });
+            RunFrom(BinDir);
             Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(BrowserLog) + ":" + Environment.GetEnvironmentVariable("PATH"));
         }
 
@@ -43,11 +42,15 @@ namespace BridaTia.Tests
             Directory.CreateDirectory(ServerDir);
             File.Delete(BrowserLog);
             _public_variables.DEVELOPMENT_STATUS = false;
+            _public_variables.DESKTOP_SSYNCH_SERVER = "https://sync-server.example";
             _public_variables.APPLICATION_SERVER_DIR = ServerDir;
             SaveSettings(new _public_functions._dbAuth { applicationpath = _public_functions.base64Encode(ServerDir) });
             timer.Tick += AnswerOpenBoxes;
             timer.Start();
         }
+
+        // Application.ExecutablePath is the first command-line argument under Mono
+        protected static void RunFrom(string folder) => mono_runtime_set_main_args(1, new[] { Path.Combine(folder, "BridaTia.exe") });
 
         protected static string SettingsFile => Path.Combine(_public_functions.directiryLocal(), "server.txt");
 
@@ -105,7 +108,12 @@ namespace BridaTia.Tests
             Process.Start("chmod", "+x " + ServerDir + "/apache_start.bat " + ServerDir + "/mysql_start.bat").WaitForExit();
         }
 
-        protected static string[] BrowserAddresses() => File.Exists(BrowserLog) ? File.ReadAllLines(BrowserLog) : new string[0];
+        // the addresses the browser stand-in recorded, once it has recorded as many as expected
+        protected static string[] BrowserAddresses(int expected = 1)
+        {
+            WaitFor(() => File.Exists(BrowserLog) && File.ReadAllLines(BrowserLog).Length >= expected, 10);
+            return File.Exists(BrowserLog) ? File.ReadAllLines(BrowserLog) : new string[0];
+        }
 
         protected static bool Running(string processName) => Process.GetProcessesByName(processName).Length > 0;
 
@@ -130,6 +138,7 @@ namespace BridaTia.Tests
 
         public void Dispose()
         {
+            RunFrom(BinDir);
             timer.Dispose();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
             foreach (string name in new[] { "httpd", "mysqld", "snodeserver" })

@@ -68,5 +68,60 @@ namespace BridaTia.Tests
             Assert.True(WaitFor(() => Process.GetProcessesByName("snodeserver").Any(p => p.Id != before)));
             Assert.StartsWith("Servidor aplicacional reiniciado as ", Messages.Single());
         }
+
+        [Fact]
+        public void SidebarButtonsOpenTheApps()
+        {
+            Answer(DialogResult.No, DialogResult.No);
+            formMainForm form = new formMainForm();
+            form.Show();
+            File.Delete(BrowserLog);
+            foreach (string button in new[] { "btSERPStartPanel", "btSRHStartPanel", "btSWorkStartPanel", "btSTokenStartPanel", "btSSettingStartPanel", "btChromeOpen" })
+                Click(form, button);
+
+            string[] addresses = BrowserAddresses(6).OrderBy(a => a).ToArray();
+            Assert.Equal(new[] { "@localhost:25320/serp_desk/v4", "@localhost:25320/serp_desk/v4", "@localhost:25320/srh_desk/login" }, addresses.Take(3));
+            Assert.StartsWith("@localhost:25320/ssetting_desk/v4/app/Setup/SetupQuick.html?mac=", addresses[3]);
+            Assert.Equal(new[] { "@localhost:25320/stoken_desk/v4", "@localhost:25320/swork_desk/login" }, addresses.Skip(4));
+        }
+
+        [Fact]
+        public void ConnectionSettingsDialogSavedRestartsWithNewServer()
+        {
+            Answer(DialogResult.No, DialogResult.No);
+            formMainForm form = new formMainForm();
+            form.Show();
+            File.Delete(BrowserLog);
+            OnDialog = dialog =>
+            {
+                formSetting settings = (formSetting)dialog;
+                settings.TabControl1.SelectedTab = settings.tabDBServer;
+                settings.txtServer.Text = "127.0.0.1";
+                Click(settings, "btSettingSaveDBParams");
+            };
+            Click(form, "btShowDeskSetting");
+
+            Assert.Equal("127.0.0.1", _public_variables.MAIN_SERVER);
+            Assert.Equal(new[] { "@127.0.0.1:25320/" }, BrowserAddresses());
+        }
+
+        [Fact]
+        public void ConnectionSettingsDialogCancelledChangesNothing()
+        {
+            Answer(DialogResult.No, DialogResult.No);
+            formMainForm form = new formMainForm();
+            form.Show();
+            File.Delete(BrowserLog);
+            OnDialog = dialog =>
+            {
+                formSetting settings = (formSetting)dialog;
+                settings.TabControl1.SelectedTab = settings.tabDBServer;
+                Click(settings, "btSettingCancelDbParams");
+            };
+            Click(form, "btShowDeskSetting");
+
+            Assert.Empty(BrowserAddresses(0));
+            Assert.Equal(2, Messages.Count);
+        }
     }
 }
