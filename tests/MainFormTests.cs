@@ -69,13 +69,20 @@ namespace BridaTia.Tests
             Assert.StartsWith("Servidor aplicacional reiniciado as ", Messages.Single());
         }
 
-        [Fact]
-        public void SidebarButtonsOpenTheApps()
+        // the main window started with an empty server folder, its two install questions answered No
+        formMainForm ShowMainWindow()
         {
             Answer(DialogResult.No, DialogResult.No);
             formMainForm form = new formMainForm();
             form.Show();
             File.Delete(BrowserLog);
+            return form;
+        }
+
+        [Fact]
+        public void SidebarButtonsOpenTheApps()
+        {
+            formMainForm form = ShowMainWindow();
             foreach (string button in new[] { "btSERPStartPanel", "btSRHStartPanel", "btSWorkStartPanel", "btSTokenStartPanel", "btSSettingStartPanel", "btChromeOpen" })
                 Click(form, button);
 
@@ -85,43 +92,23 @@ namespace BridaTia.Tests
             Assert.Equal(new[] { "@localhost:25320/stoken_desk/v4", "@localhost:25320/swork_desk/login" }, addresses.Skip(4));
         }
 
-        [Fact]
-        public void ConnectionSettingsDialogSavedRestartsWithNewServer()
+        [Theory]
+        [InlineData("btSettingSaveDBParams", new[] { "@127.0.0.1:25320/" })]
+        [InlineData("btSettingCancelDbParams", new string[0])]
+        public void ConnectionSettingsDialogRestartsWhenSaved(string button, string[] addresses)
         {
-            Answer(DialogResult.No, DialogResult.No);
-            formMainForm form = new formMainForm();
-            form.Show();
-            File.Delete(BrowserLog);
+            formMainForm form = ShowMainWindow();
             OnDialog = dialog =>
             {
                 formSetting settings = (formSetting)dialog;
                 settings.TabControl1.SelectedTab = settings.tabDBServer;
                 settings.txtServer.Text = "127.0.0.1";
-                Click(settings, "btSettingSaveDBParams");
+                Click(settings, button);
             };
             Click(form, "btShowDeskSetting");
 
-            Assert.Equal("127.0.0.1", _public_variables.MAIN_SERVER);
-            Assert.Equal(new[] { "@127.0.0.1:25320/" }, BrowserAddresses());
-        }
-
-        [Fact]
-        public void ConnectionSettingsDialogCancelledChangesNothing()
-        {
-            Answer(DialogResult.No, DialogResult.No);
-            formMainForm form = new formMainForm();
-            form.Show();
-            File.Delete(BrowserLog);
-            OnDialog = dialog =>
-            {
-                formSetting settings = (formSetting)dialog;
-                settings.TabControl1.SelectedTab = settings.tabDBServer;
-                Click(settings, "btSettingCancelDbParams");
-            };
-            Click(form, "btShowDeskSetting");
-
-            Assert.Empty(BrowserAddresses(0));
-            Assert.Equal(2, Messages.Count);
+            Assert.Equal(addresses, BrowserAddresses(addresses.Length));
+            Assert.Equal(addresses.Length == 0 ? "localhost" : "127.0.0.1", _public_variables.MAIN_SERVER);
         }
     }
 }

@@ -30,11 +30,26 @@ namespace BridaTia.Tests
             Assert.Equal("local_silicadb_desk", _public_variables.MYSQL_DATA_BASE);
         }
 
-        [Fact]
-        public void UnreadableSettingsAreLoggedAndLeft()
+        static string Log()
         {
             string log = Path.Combine(Application.CommonAppDataPath, "log_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
             File.Delete(log);
+            return log;
+        }
+
+        [Fact]
+        public void ServerThatIsNotInstalledIsLogged()
+        {
+            string log = Log();
+            _public_functions.settingStartStopServer(1, 1);
+
+            Assert.Contains("\tsettingStartStopServer\t\tSystem.ComponentModel.Win32Exception", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void UnreadableSettingsAreLoggedAndLeft()
+        {
+            string log = Log();
             File.WriteAllText(SettingsFile, "not settings");
             _public_functions.getServersParams();
 

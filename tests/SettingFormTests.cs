@@ -118,13 +118,16 @@ namespace BridaTia.Tests
         [Fact]
         public void SavesSyncServerAddressInTestMode()
         {
-            _public_variables.DEVELOPMENT_STATUS = true;
             formSetting form = ShowSettings();
+            form.txtTestModePass.Text = "TEST_MODE_PASSWORD_PLACEHOLDER";
+            Click(form, "btTestMode");
+            form.TabControl1.SelectedTab = form.tabDBServer;
+            form.TabControl1.SelectedTab = form.TabPage1;
             Field<TextBox>(form, "txtDeskSynchServer").Text = " https://sync.local ";
             Click(form, "btDeskSynchServerSave");
 
             Assert.Equal("https://sync.local", File.ReadAllText(ServerDir + "/htdocs/ssetting_desk/Synch_Local_To_ERP_Online_server.txt"));
-            Assert.Equal(new[] { "Operação realizada com sucesso" }, Messages);
+            Assert.Equal(new[] { "Modo teste activo", "Operação realizada com sucesso" }, Messages);
         }
 
         [Fact]
