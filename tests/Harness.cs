@@ -30,6 +30,7 @@ namespace BridaTia.Tests
         readonly Queue<DialogResult> answers = new Queue<DialogResult>();
         readonly HashSet<Form> answered = new HashSet<Form>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        static readonly string syncServer = _public_variables.DESKTOP_SSYNCH_SERVER;
 
         static Harness()
         {
@@ -42,7 +43,7 @@ namespace BridaTia.Tests
             Directory.CreateDirectory(ServerDir);
             File.Delete(BrowserLog);
             _public_variables.DEVELOPMENT_STATUS = false;
-            _public_variables.DESKTOP_SSYNCH_SERVER = "https://sync-server.example";
+            _public_variables.DESKTOP_SSYNCH_SERVER = syncServer;
             _public_variables.APPLICATION_SERVER_DIR = ServerDir;
             SaveSettings(new _public_functions._dbAuth { applicationpath = _public_functions.base64Encode(ServerDir) });
             timer.Tick += AnswerOpenBoxes;

@@ -52,8 +52,9 @@ static class StandIn
             HttpListenerContext context = listener.GetContext();
             string path = Path.Combine(root, Uri.UnescapeDataString(context.Request.Url.AbsolutePath).TrimStart('/'));
             if (Directory.Exists(path)) path = Path.Combine(path, "index.html");
-            byte[] body = File.Exists(path) ? File.ReadAllBytes(path) : new byte[0];
-            context.Response.StatusCode = File.Exists(path) ? 200 : 404;
+            bool found = File.Exists(path);
+            byte[] body = found ? File.ReadAllBytes(path) : new byte[0];
+            context.Response.StatusCode = found ? 200 : 404;
             context.Response.OutputStream.Write(body, 0, body.Length);
             context.Response.Close();
         }
