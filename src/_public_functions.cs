@@ -335,7 +335,7 @@ namespace BridaTia
 
         public static string replaceExtraSpace(string input)
         {
-            string pattern = @"\s+";
+            string pattern = @"[ \t]+";
             string replacement = " ";
 
             Regex rgx = new Regex(pattern);

@@ -203,9 +203,10 @@ namespace BridaTia.Tests
             Answer(DialogResult.No);
             Click(form, "btAppStatusRestore");
 
-            string phpIni = File.ReadAllText(ServerDir + "/php/php.ini");
-            Assert.Contains(" extension=pdo_pgsql extension=sodium", phpIni);
-            Assert.DoesNotContain(";extension", phpIni);
+            string[] phpIni = File.ReadAllLines(ServerDir + "/php/php.ini");
+            Assert.Contains("extension=sodium", phpIni);
+            Assert.Contains("extension=pdo_pgsql", phpIni);
+            Assert.DoesNotContain(phpIni, line => line.Contains(";extension"));
             foreach (string folder in new[] { "", "php/", "apache/bin/", "windowsXamppPhp/" })
                 Assert.True(File.Exists(ServerDir + "/" + folder + "libsodium.dll"), folder);
             Assert.True(File.Exists(ServerDir + "/htdocs/serp_desk/v4/index.html"));
@@ -214,8 +215,8 @@ namespace BridaTia.Tests
         }
 
         [Theory]
-        [InlineData("[PHP]\n;extension=sodium\n; extension=pdo_pgsql\n", "[PHP] extension=sodium extension=pdo_pgsql ")]
-        [InlineData("[PHP]\n", "[PHP] \nextension=sodium\nextension=pdo_pgsql")]
+        [InlineData("[PHP]\r\n;extension=sodium\r\n; extension=pdo_pgsql\r\n", "[PHP]\r\nextension=sodium\r\nextension=pdo_pgsql\r\n")]
+        [InlineData("[PHP]\n", "[PHP]\n\nextension=sodium\nextension=pdo_pgsql")]
         [InlineData("[PHP]\nextension=sodium\nextension=pdo_pgsql\n", "[PHP]\nextension=sodium\nextension=pdo_pgsql\n")]
         public void RestoreEnablesPhpExtensions(string before, string after)
         {
@@ -244,14 +245,17 @@ namespace BridaTia.Tests
         public void ChangesAppPortAndServerListensOnIt()
         {
             InstallBundle();
+            string httpdConf = ServerDir + "/apache/conf/httpd.conf", sslConf = ServerDir + "/apache/conf/extra/httpd-ssl.conf";
+            string[] httpd = File.ReadAllLines(httpdConf), ssl = File.ReadAllLines(sslConf);
             formSetting form = ShowTab(f => f.tabAppServer);
             Click(form, "btAppStatusChangeAppPort");
             Click(form, "btAppStatusStartAppServer");
 
-            string httpd = File.ReadAllText(ServerDir + "/apache/conf/httpd.conf");
-            Assert.Contains("Listen 25319 ServerName localhost:25319 ", httpd);
-            string ssl = File.ReadAllText(ServerDir + "/apache/conf/extra/httpd-ssl.conf");
-            Assert.Contains("Listen 7444 <VirtualHost _default_:7444> ServerName www.example.com:7444", ssl);
+            // the port lines changed in place, the other lines kept
+            Assert.Equal(httpd.Length, File.ReadAllLines(httpdConf).Length);
+            Assert.Equal(new[] { "Listen 25319", "ServerName localhost:25319" }, File.ReadAllLines(httpdConf).Except(httpd));
+            Assert.Equal(ssl.Length, File.ReadAllLines(sslConf).Length);
+            Assert.Equal(new[] { "Listen 7444", "<VirtualHost _default_:7444>", "ServerName www.example.com:7444" }, File.ReadAllLines(sslConf).Except(ssl));
             Assert.StartsWith("Alteração feita '" + ServerDir + "/apache/conf/httpd.conf'\n\nListen 80  ->  Listen 25319\nServerName localhost:80  ->  ServerName localhost:25319", Messages[0]);
             Assert.StartsWith("Alteração feita em '" + ServerDir + "/apache/conf/extra/httpd-ssl.conf'", Messages[1]);
             Assert.True(WaitFor(() => Answers(25319)));

@@ -1,6 +1,7 @@
 // Stand-in for the programs of the application-server bundle and the installers, which don't run here.
 // It acts by the name of the file it is started from:
-//  httpd        (apache/bin/httpd.exe): Apache; serves htdocs on the "Listen" port of apache/conf/httpd.conf
+//  httpd        (apache/bin/httpd.exe): Apache; serves htdocs on the "Listen" port of apache/conf/httpd.conf, read as
+//               Apache reads it: a directive a line, so a line whose first non-blank character is # (a comment) holds none
 //  snodeserver  (htdocs/snodeserver/snodeserver.exe): the node server; serves htdocs on 25320
 //  any other    (updater.exe, the three installers): records that it ran, its arguments as one line in <its file>.log
 // The program finds servers by process name, and Mono names a process after its binary, so a server starts
@@ -33,8 +34,13 @@ static class StandIn
         }
         if (name == "httpd")
         {
-            string conf = File.ReadAllText(Path.Combine(dir, "..", "conf", "httpd.conf"));
-            Serve(Path.Combine(dir, "..", "..", "htdocs"), Regex.Match(conf, @"\bListen (\d+)").Groups[1].Value);
+            string port = null;
+            foreach (string line in File.ReadLines(Path.Combine(dir, "..", "conf", "httpd.conf")))
+            {
+                Match listen = Regex.Match(line, @"^\s*Listen\s+(\d+)\s*$");
+                if (listen.Success) port = listen.Groups[1].Value;
+            }
+            Serve(Path.Combine(dir, "..", "..", "htdocs"), port);
         }
         else
         {
