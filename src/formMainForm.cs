@@ -259,6 +259,8 @@ namespace BridaTia
                 if (ask == DialogResult.Yes)
                 {
                     formSetting FORM = new formSetting();
+                    FORM.Show();
+                    FORM.TabControl1.SelectedTab = FORM.tabAppServer;
                     FORM.btAppStatusInstallServerPreConfig.PerformClick();
                 }
             }

@@ -31,11 +31,15 @@ namespace BridaTia.Tests
         [Fact]
         public void StartWithEmptyServerFolderInstallsServerWhenUserSaysYes()
         {
-            Answer(DialogResult.No, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.No);
+            Answer(DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.No);
             new formMainForm().Show();
 
             Assert.True(File.Exists(ServerDir + "/apache_start.bat"));
+            Assert.StartsWith("Erro ao iniciar servidor aplicacional.", Messages[0]);
+            Assert.StartsWith("Tem a certeza que deseja instalar o servidor aplicacional?", Messages[1]);
+            Assert.Equal("\nServidor aplicacional pré-configurado restaurado com sucesso.", Messages[2]);
             Assert.Equal("Deseja restaurar os aplicativos?", Messages.Last());
+            Assert.DoesNotContain(Messages, message => message.Contains("ainda não foi instalado"));
         }
 
         [Fact]
