@@ -252,10 +252,11 @@ namespace BridaTia.Tests
             Click(form, "btAppStatusStartAppServer");
 
             // the port lines changed in place, the other lines kept
-            Assert.Equal(httpd.Length, File.ReadAllLines(httpdConf).Length);
-            Assert.Equal(new[] { "Listen 25319", "ServerName localhost:25319" }, File.ReadAllLines(httpdConf).Except(httpd));
-            Assert.Equal(ssl.Length, File.ReadAllLines(sslConf).Length);
-            Assert.Equal(new[] { "Listen 7444", "<VirtualHost _default_:7444>", "ServerName www.example.com:7444" }, File.ReadAllLines(sslConf).Except(ssl));
+            string[] httpdAfter = File.ReadAllLines(httpdConf), sslAfter = File.ReadAllLines(sslConf);
+            Assert.Equal(httpd.Length, httpdAfter.Length);
+            Assert.Equal(new[] { "Listen 25319", "ServerName localhost:25319" }, httpdAfter.Except(httpd));
+            Assert.Equal(ssl.Length, sslAfter.Length);
+            Assert.Equal(new[] { "Listen 7444", "<VirtualHost _default_:7444>", "ServerName www.example.com:7444" }, sslAfter.Except(ssl));
             Assert.StartsWith("Alteração feita '" + ServerDir + "/apache/conf/httpd.conf'\n\nListen 80  ->  Listen 25319\nServerName localhost:80  ->  ServerName localhost:25319", Messages[0]);
             Assert.StartsWith("Alteração feita em '" + ServerDir + "/apache/conf/extra/httpd-ssl.conf'", Messages[1]);
             Assert.True(WaitFor(() => Answers(25319)));
