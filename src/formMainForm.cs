@@ -394,17 +394,17 @@ namespace BridaTia
         {
             try
             {
-                Process.Start("chrome.exe", "@" + url);
+                Process.Start("chrome.exe", url);
             }
             catch (Exception)
             {
                 try
                 {
-                    Process.Start("msedge.exe", "@" + url);
+                    Process.Start("msedge.exe", url);
                 }
                 catch (Exception)
                 {
-                    Process.Start("@" + url);
+                    Process.Start("http://" + url);
                 }
             }
         }

@@ -21,7 +21,7 @@ namespace BridaTia.Tests
             Assert.Equal("Definições", tab.Text);
             Assert.IsType<formSetting>(tab.Controls[0]);
             Assert.True(File.Exists(SettingsFile));
-            Assert.Equal(new[] { "@localhost:25320/" }, BrowserAddresses());
+            Assert.Equal(new[] { "localhost:25320/" }, BrowserAddresses());
             Assert.Equal(_public_variables.DESKTOP_SSYNCH_SERVER, File.ReadAllText(ServerDir + "/htdocs/ssetting_desk/Synch_Local_To_ERP_Online_server.txt"));
             Assert.Equal(2, Messages.Count);
             Assert.StartsWith("Erro ao iniciar servidor aplicacional.", Messages[0]);
@@ -54,9 +54,9 @@ namespace BridaTia.Tests
             Assert.True(WaitFor(() => Running("httpd") && Running("mysqld") && Running("snodeserver")));
             Assert.True(WaitFor(() => File.Exists(ServerDir + "/htdocs/snodeserver/updater.exe.log")));
             string address = BrowserAddresses().Single();
-            Assert.StartsWith("@localhost:25320/ssetting_desk/v4/app/Setup/SetupQuick.html?mac=", address);
+            Assert.StartsWith("localhost:25320/ssetting_desk/v4/app/Setup/SetupQuick.html?mac=", address);
             Assert.True(WaitFor(() => Answers(25320)));
-            Assert.Contains("ssetting_desk", new WebClient().DownloadString("http://" + address.Substring(1)));
+            Assert.Contains("ssetting_desk", new WebClient().DownloadString("http://" + address));
         }
 
         [Fact]
@@ -91,13 +91,13 @@ namespace BridaTia.Tests
                 Click(form, button);
 
             string[] addresses = BrowserAddresses(6).OrderBy(a => a).ToArray();
-            Assert.Equal(new[] { "@localhost:25320/serp_desk/v4", "@localhost:25320/serp_desk/v4", "@localhost:25320/srh_desk/login" }, addresses.Take(3));
-            Assert.StartsWith("@localhost:25320/ssetting_desk/v4/app/Setup/SetupQuick.html?mac=", addresses[3]);
-            Assert.Equal(new[] { "@localhost:25320/stoken_desk/v4", "@localhost:25320/swork_desk/login" }, addresses.Skip(4));
+            Assert.Equal(new[] { "localhost:25320/serp_desk/v4", "localhost:25320/serp_desk/v4", "localhost:25320/srh_desk/login" }, addresses.Take(3));
+            Assert.StartsWith("localhost:25320/ssetting_desk/v4/app/Setup/SetupQuick.html?mac=", addresses[3]);
+            Assert.Equal(new[] { "localhost:25320/stoken_desk/v4", "localhost:25320/swork_desk/login" }, addresses.Skip(4));
         }
 
         [Theory]
-        [InlineData("btSettingSaveDBParams", new[] { "@127.0.0.1:25320/" })]
+        [InlineData("btSettingSaveDBParams", new[] { "127.0.0.1:25320/" })]
         [InlineData("btSettingCancelDbParams", new string[0])]
         public void ConnectionSettingsDialogRestartsWhenSaved(string button, string[] addresses)
         {
