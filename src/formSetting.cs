@@ -531,8 +531,8 @@ namespace BridaTia {
                     string portOFusar = "7444";
                     foreach (string textoExtensao in portsToChange) {
                         string texto_a_procurar = (textoExtensao + 443);
-                        if (conteudoHttpConf.Contains(texto_a_procurar)) {
-                            conteudoHttpConf = conteudoHttpConf.Replace(texto_a_procurar, (textoExtensao + portOFusar));
+                        if (System.Text.RegularExpressions.Regex.IsMatch(conteudoHttpConf, System.Text.RegularExpressions.Regex.Escape(texto_a_procurar) + "\\b")) {
+                            conteudoHttpConf = System.Text.RegularExpressions.Regex.Replace(conteudoHttpConf, System.Text.RegularExpressions.Regex.Escape(texto_a_procurar) + "\\b", (textoExtensao + portOFusar));
                             finalMsg = (finalMsg + (texto_a_procurar + ("  ->  " + (textoExtensao + (portOFusar + "\n")))));
                             foundPort = true;
                         }

@@ -267,15 +267,17 @@ namespace BridaTia.Tests
         {
             formSetting form = ShowTab(f => f.tabAppServer);
             Click(form, "btAppStatusChangeAppPort");
-            Directory.CreateDirectory(ServerDir + "/apache/conf");
+            Directory.CreateDirectory(ServerDir + "/apache/conf/extra");
             File.WriteAllText(ServerDir + "/apache/conf/httpd.conf", "Listen 25319");
+            File.WriteAllText(ServerDir + "/apache/conf/extra/httpd-ssl.conf", "Listen 4433");
             Click(form, "btAppStatusChangeAppPort");
 
             Assert.Equal(new[] {
                 "Não foi encontrado o ficheiro '" + ServerDir + "/apache/conf/httpd.conf' ",
                 "Não foi encontrado o ficheiro '" + ServerDir + "/apache/conf/extra/httpd-ssl.conf' ",
                 "Não foi feita qualquer alteração em '" + ServerDir + "/apache/conf/httpd.conf'",
-                "Não foi encontrado o ficheiro '" + ServerDir + "/apache/conf/extra/httpd-ssl.conf' " }, Messages);
+                "Não foi feita qualquer alteração em '" + ServerDir + "/apache/conf/extra/httpd-ssl.conf'" }, Messages);
+            Assert.Equal("Listen 4433", File.ReadAllText(ServerDir + "/apache/conf/extra/httpd-ssl.conf"));
         }
 
         [Fact]
