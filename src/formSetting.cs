@@ -674,10 +674,11 @@ namespace BridaTia {
                 string connectionString = connectionBuilder.ConnectionString;
                 bool success = false;
                 try {
-                    MySqlConnection connection = new MySqlConnection(connectionString);
-                    connection.Open();
-                    success = true;
-                    connection.Close();
+                    using (MySqlConnection connection = new MySqlConnection(connectionString)) {
+                        connection.Open();
+                        success = true;
+                        connection.Close();
+                    }
                 }
                 catch (MySqlException) {
                 }
