@@ -346,6 +346,7 @@ namespace BridaTia {
                 }
                 catch (Exception exc) {
                     _public_functions.saveLogError(exc);
+                    MessageBox.Show(exc.Message);
                 }
                 if (File.Exists(libsodiumZipFile)) {
                     try {
