@@ -508,6 +508,7 @@ namespace BridaTia
                     MessageBox.Show("Não foi encontrado o ficheiro 'snodeserver.exe'" +
                                    "\n\nDirectório analizado: '" + serverFilePath + "'");
                 }
+                    return;
 
                 Process objfrmHttpServer = new Process();
                 objfrmHttpServer.StartInfo.FileName = serverFilePath;
