@@ -291,6 +291,7 @@ namespace BridaTia
                     objfrmHttpServer.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
                     objfrmHttpServer.Start();
+                    objfrmHttpServer.Dispose();
                 }
 
             }
@@ -507,8 +508,8 @@ namespace BridaTia
                 {
                     MessageBox.Show("Não foi encontrado o ficheiro 'snodeserver.exe'" +
                                    "\n\nDirectório analizado: '" + serverFilePath + "'");
-                }
                     return;
+                }
 
                 Process objfrmHttpServer = new Process();
                 objfrmHttpServer.StartInfo.FileName = serverFilePath;

@@ -240,6 +240,7 @@ namespace BridaTia
                     p.StartInfo.CreateNoWindow = true;
                     p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     p.Start();
+                    p.Dispose();
 
                     //start update
                     path = _public_variables.APPLICATION_SERVER_DIR + "\\htdocs\\snodeserver/updater.exe";
@@ -248,6 +249,7 @@ namespace BridaTia
                     p0.StartInfo.CreateNoWindow = true;
                     p0.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     p0.Start();
+                    p0.Dispose();
 
                 }
 
