@@ -94,7 +94,7 @@ namespace BridaTia
             return string.Empty;
         }
 
-        public static string directiryLocal()
+        public static string directoryLocal()
         {
             try
             {
@@ -114,7 +114,7 @@ namespace BridaTia
             return "";
         }
 
-        public static void extraxtFile(string FilePath, string extractFolder)
+        public static void extractFile(string FilePath, string extractFolder)
         {
             using (ZipFile zip = ZipFile.Read(FilePath))
             {
@@ -138,7 +138,7 @@ namespace BridaTia
             decryptor = myRijndael.CreateDecryptor(Key, Vi);
         }
 
-        public static string encryptarText(string text)
+        public static string encryptText(string text)
         {
             string encryptString = text;
             if (!(string.IsNullOrEmpty(encryptString)))
@@ -193,7 +193,7 @@ namespace BridaTia
             _public_functions._dbAuth _dbAut = new _dbAuth();
             while (true)
             {
-                string getDirPath = directiryLocal();
+                string getDirPath = directoryLocal();
                 
                 if (!Directory.Exists(getDirPath))
                 {
@@ -347,7 +347,7 @@ namespace BridaTia
         private static string LAST_PAGE_VISITED = "serp_lastpage.txt";
         public static string getLastPage()
         {
-            string getDirPath = directiryLocal();
+            string getDirPath = directoryLocal();
             string getComplete = getDirPath + LAST_PAGE_VISITED;
             string pass = "";
             if (File.Exists(getComplete))
@@ -378,7 +378,7 @@ namespace BridaTia
 
         public static void setLastPage(string lastPage)
         {
-            string getDirPath = directiryLocal();
+            string getDirPath = directoryLocal();
             try
             {
                 if (validateUrl(lastPage))

@@ -166,7 +166,7 @@ namespace BridaTia {
                 dbAuth.dbuserpw = pw;
                 dbAuth.applicationpath = _public_functions.base64Encode(_public_variables.APPLICATION_SERVER_DIR);
                 dbAuth.apachePort = _public_variables.APACHE_PORT;
-                string existingJsonSubfolders = _public_functions.directiryLocal();
+                string existingJsonSubfolders = _public_functions.directoryLocal();
                 string fileJsonPath = Path.Combine(existingJsonSubfolders, "server.txt");
                 File.WriteAllText(fileJsonPath, _public_functions.base64Encode(Newtonsoft.Json.JsonConvert.SerializeObject(dbAuth)));
                 this.DialogResult = DialogResult.OK;
@@ -194,7 +194,7 @@ namespace BridaTia {
                             MessageBox.Show(("Detectamos que o servidor aplicacional já foi instalado no directório: \n\n" + (destinoDir + ("\n\nSe ainda assim deseja instalar o servidor, deve utilizar outra opção"))));
                             return;
                         }
-                        _public_functions.extraxtFile(xamppFileZip, destinoDir);
+                        _public_functions.extractFile(xamppFileZip, destinoDir);
                         extractionDataBase = true;
                     }
                     catch (Exception exception) {
@@ -350,10 +350,10 @@ namespace BridaTia {
                 }
                 if (File.Exists(libsodiumZipFile)) {
                     try {
-                        _public_functions.extraxtFile(libsodiumZipFile, dirAppPath);
-                        _public_functions.extraxtFile(libsodiumZipFile, (dirAppPath + "php"));
-                        _public_functions.extraxtFile(libsodiumZipFile, (dirAppPath + "apache/bin"));
-                        _public_functions.extraxtFile(libsodiumZipFile, (dirAppPath + "windowsXamppPhp"));
+                        _public_functions.extractFile(libsodiumZipFile, dirAppPath);
+                        _public_functions.extractFile(libsodiumZipFile, (dirAppPath + "php"));
+                        _public_functions.extractFile(libsodiumZipFile, (dirAppPath + "apache/bin"));
+                        _public_functions.extractFile(libsodiumZipFile, (dirAppPath + "windowsXamppPhp"));
                         sodiumExtracted = true;
                     }
                     catch (Exception exc) {
@@ -367,7 +367,7 @@ namespace BridaTia {
                 if (File.Exists(apachConfZip)) {
                     try {
                         string appFileDirPath = (dirAppPath + "htdocs");
-                        _public_functions.extraxtFile(apachConfZip, appFileDirPath);
+                        _public_functions.extractFile(apachConfZip, appFileDirPath);
                         appExtracted = true;
                         string setFileFirstRunReview = Path.Combine(appFileDirPath, _public_variables.APPLICATION_NEED_DB_REVIEW_FILE_NAME);
                         File.WriteAllText(setFileFirstRunReview, "1");
@@ -465,7 +465,7 @@ namespace BridaTia {
                     dbAuth.dbuserpw = _public_variables.MYSQL_USER_PW;
                     dbAuth.applicationpath = _public_functions.base64Encode(this.txtApplicationDir.Text);
                     _public_variables.APPLICATION_SERVER_DIR = this.txtApplicationDir.Text;
-                    string existingJsonSubfolders = _public_functions.directiryLocal();
+                    string existingJsonSubfolders = _public_functions.directoryLocal();
                     string fileJsonPath = Path.Combine(existingJsonSubfolders, "server.txt");
                     File.WriteAllText(fileJsonPath, _public_functions.base64Encode(Newtonsoft.Json.JsonConvert.SerializeObject(dbAuth)));
                     DialogResult = DialogResult.OK;

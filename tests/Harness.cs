@@ -53,7 +53,7 @@ namespace BridaTia.Tests
         // Application.ExecutablePath is the first command-line argument under Mono
         protected static void RunFrom(string folder) => mono_runtime_set_main_args(1, new[] { Path.Combine(folder, "BridaTia.exe") });
 
-        protected static string SettingsFile => Path.Combine(_public_functions.directiryLocal(), "server.txt");
+        protected static string SettingsFile => Path.Combine(_public_functions.directoryLocal(), "server.txt");
 
         private protected static void SaveSettings(_public_functions._dbAuth settings)
         {
@@ -105,7 +105,7 @@ namespace BridaTia.Tests
         // what a user does after "install pre-configured server" here: unpack the bundle, give the scripts their run bits
         protected void InstallBundle()
         {
-            _public_functions.extraxtFile(Path.Combine(BinDir, "xampp_pre_config.zip"), ServerDir);
+            _public_functions.extractFile(Path.Combine(BinDir, "xampp_pre_config.zip"), ServerDir);
             Process.Start("chmod", "+x " + ServerDir + "/apache_start.bat " + ServerDir + "/mysql_start.bat").WaitForExit();
         }
 

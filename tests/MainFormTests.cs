@@ -46,7 +46,7 @@ namespace BridaTia.Tests
         public void StartWithInstalledServerStartsServersAndOpensSetupPage()
         {
             InstallBundle();
-            _public_functions.extraxtFile(Path.Combine(BinDir, "sdesktop_suite.zip"), ServerDir + "/htdocs");
+            _public_functions.extractFile(Path.Combine(BinDir, "sdesktop_suite.zip"), ServerDir + "/htdocs");
             File.WriteAllText(ServerDir + "/htdocs/ssetting_desk/_APPLICATION_NEED_DB_REVIEW.txt", "1");
             new formMainForm().Show();
 
