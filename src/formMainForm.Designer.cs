@@ -65,7 +65,7 @@ namespace BridaTia
             this.btShowDeskSetting.TabIndex = 2;
             this.ToolTip1.SetToolTip(this.btShowDeskSetting, "Definições de colenexão");
             this.btShowDeskSetting.UseVisualStyleBackColor = false;
-            this.btShowDeskSetting.Click += new System.EventHandler(this.button1_Click);
+            this.btShowDeskSetting.Click += new System.EventHandler(this.btShowDeskSetting_Click);
             // 
             // imglIcones
             // 

@@ -198,7 +198,7 @@ namespace BridaTia
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btShowDeskSetting_Click(object sender, EventArgs e)
         {
             try
             {

@@ -72,7 +72,7 @@ namespace BridaTia {
         
         internal System.Windows.Forms.TextBox txtApplicationDir;
         
-        internal System.Windows.Forms.TabPage TabPage1;
+        internal System.Windows.Forms.TabPage tabTestMode;
         
         internal System.Windows.Forms.Button btTestMode;
         
@@ -88,7 +88,7 @@ namespace BridaTia {
         
         private System.Windows.Forms.Button btDesktopSynchStop;
         
-        internal System.Windows.Forms.Button button1;
+        internal System.Windows.Forms.Button btAppStatusFixCefSharp;
         
         private System.Windows.Forms.Button btOpenAnyDesk;
         
@@ -100,7 +100,7 @@ namespace BridaTia {
         
         private System.Windows.Forms.Button btSettingPingToServer;
         
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btSettingValidateDB;
         
         internal System.Windows.Forms.Button btAppStatusStartNodeServer;
         
@@ -177,7 +177,7 @@ namespace BridaTia {
             }
         }
         
-        private void btAppStatusTest_Click(object sender, System.EventArgs e) {
+        private void btAppStatusInstallServerPreConfig_Click(object sender, System.EventArgs e) {
             try {
                 string destinoDir = _public_variables.APPLICATION_SERVER_DIR;
                 string rootApplicationdir = Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1));
@@ -611,7 +611,7 @@ namespace BridaTia {
             }
         }
         
-        private void button1_Click(object sender, System.EventArgs e) {
+        private void btAppStatusFixCefSharp_Click(object sender, System.EventArgs e) {
             try {
                 this.settingStartInstallation(2);
             }
@@ -660,7 +660,7 @@ namespace BridaTia {
             }
         }
         
-        private void button2_Click(object sender, System.EventArgs e) {
+        private void btSettingValidateDB_Click(object sender, System.EventArgs e) {
             try {
                 MessageBox.Show("Esta funcionalidade só pode ser usada no servidor");
                 // test db connectin
@@ -720,7 +720,7 @@ namespace BridaTia {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             this.TabControl1 = new System.Windows.Forms.TabControl();
-            this.TabPage1 = new System.Windows.Forms.TabPage();
+            this.tabTestMode = new System.Windows.Forms.TabPage();
             this.btOpenAnyDesk = new System.Windows.Forms.Button();
             this.btDesktopSynchRestar = new System.Windows.Forms.Button();
             this.btDesktopSynchStop = new System.Windows.Forms.Button();
@@ -743,14 +743,14 @@ namespace BridaTia {
             this.FlowLayoutPanel3 = new System.Windows.Forms.FlowLayoutPanel();
             this.btAppStatusStopDataBaseServer = new System.Windows.Forms.Button();
             this.btAppStatusStartDataBaseServer = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btAppStatusFixCefSharp = new System.Windows.Forms.Button();
             this.btAppStatusStopNodeServer = new System.Windows.Forms.Button();
             this.TableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.btAppStatusSaveFolder = new System.Windows.Forms.Button();
             this.txtApplicationDir = new System.Windows.Forms.TextBox();
             this.tabDBServer = new System.Windows.Forms.TabPage();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btSettingValidateDB = new System.Windows.Forms.Button();
             this.txtSettingDB = new System.Windows.Forms.TextBox();
             this.txtSettingDBUser = new System.Windows.Forms.TextBox();
             this.Label5 = new System.Windows.Forms.Label();
@@ -768,7 +768,7 @@ namespace BridaTia {
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.TabControl1.SuspendLayout();
-            this.TabPage1.SuspendLayout();
+            this.tabTestMode.SuspendLayout();
             this.tabAppServer.SuspendLayout();
             this.TableLayoutPanel3.SuspendLayout();
             this.FlowLayoutPanel2.SuspendLayout();
@@ -781,7 +781,7 @@ namespace BridaTia {
             // 
             // TabControl1
             // 
-            this.TabControl1.Controls.Add(this.TabPage1);
+            this.TabControl1.Controls.Add(this.tabTestMode);
             this.TabControl1.Controls.Add(this.tabAppServer);
             this.TabControl1.Controls.Add(this.tabDBServer);
             this.TabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -793,23 +793,23 @@ namespace BridaTia {
             this.TabControl1.TabIndex = 6;
             this.TabControl1.SelectedIndexChanged += new System.EventHandler(this.TabControl1_SelectedIndexChanged);
             // 
-            // TabPage1
+            // tabTestMode
             // 
-            this.TabPage1.Controls.Add(this.btOpenAnyDesk);
-            this.TabPage1.Controls.Add(this.btDesktopSynchRestar);
-            this.TabPage1.Controls.Add(this.btDesktopSynchStop);
-            this.TabPage1.Controls.Add(this.btDeskSynchServerSave);
-            this.TabPage1.Controls.Add(this.txtDeskSynchServer);
-            this.TabPage1.Controls.Add(this.btTestMode);
-            this.TabPage1.Controls.Add(this.txtTestModePass);
-            this.TabPage1.Location = new System.Drawing.Point(4, 25);
-            this.TabPage1.Margin = new System.Windows.Forms.Padding(4);
-            this.TabPage1.Name = "TabPage1";
-            this.TabPage1.Padding = new System.Windows.Forms.Padding(4);
-            this.TabPage1.Size = new System.Drawing.Size(962, 437);
-            this.TabPage1.TabIndex = 3;
-            this.TabPage1.Text = "Modo teste";
-            this.TabPage1.UseVisualStyleBackColor = true;
+            this.tabTestMode.Controls.Add(this.btOpenAnyDesk);
+            this.tabTestMode.Controls.Add(this.btDesktopSynchRestar);
+            this.tabTestMode.Controls.Add(this.btDesktopSynchStop);
+            this.tabTestMode.Controls.Add(this.btDeskSynchServerSave);
+            this.tabTestMode.Controls.Add(this.txtDeskSynchServer);
+            this.tabTestMode.Controls.Add(this.btTestMode);
+            this.tabTestMode.Controls.Add(this.txtTestModePass);
+            this.tabTestMode.Location = new System.Drawing.Point(4, 25);
+            this.tabTestMode.Margin = new System.Windows.Forms.Padding(4);
+            this.tabTestMode.Name = "tabTestMode";
+            this.tabTestMode.Padding = new System.Windows.Forms.Padding(4);
+            this.tabTestMode.Size = new System.Drawing.Size(962, 437);
+            this.tabTestMode.TabIndex = 3;
+            this.tabTestMode.Text = "Modo teste";
+            this.tabTestMode.UseVisualStyleBackColor = true;
             // 
             // btOpenAnyDesk
             // 
@@ -930,7 +930,7 @@ namespace BridaTia {
             this.btAppStatusInstallServerPreConfig.Text = "Instalar Servidor Aplicacional (Pré-configurado)";
             this.toolTip1.SetToolTip(this.btAppStatusInstallServerPreConfig, "Instalar Servidor Aplicacional (Pré-configurado)");
             this.btAppStatusInstallServerPreConfig.UseVisualStyleBackColor = true;
-            this.btAppStatusInstallServerPreConfig.Click += new System.EventHandler(this.btAppStatusTest_Click);
+            this.btAppStatusInstallServerPreConfig.Click += new System.EventHandler(this.btAppStatusInstallServerPreConfig_Click);
             // 
             // btAppStatusInstall
             // 
@@ -1050,7 +1050,7 @@ namespace BridaTia {
             // 
             this.FlowLayoutPanel3.Controls.Add(this.btAppStatusStopDataBaseServer);
             this.FlowLayoutPanel3.Controls.Add(this.btAppStatusStartDataBaseServer);
-            this.FlowLayoutPanel3.Controls.Add(this.button1);
+            this.FlowLayoutPanel3.Controls.Add(this.btAppStatusFixCefSharp);
             this.FlowLayoutPanel3.Controls.Add(this.btAppStatusStopNodeServer);
             this.FlowLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.FlowLayoutPanel3.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
@@ -1086,18 +1086,18 @@ namespace BridaTia {
             this.btAppStatusStartDataBaseServer.UseVisualStyleBackColor = true;
             this.btAppStatusStartDataBaseServer.Click += new System.EventHandler(this.btAppStatusStartDataBaseServer_Click);
             // 
-            // button1
+            // btAppStatusFixCefSharp
             // 
-            this.button1.AutoSize = true;
-            this.button1.Location = new System.Drawing.Point(4, 112);
-            this.button1.Margin = new System.Windows.Forms.Padding(4);
-            this.button1.Name = "button1";
-            this.button1.Padding = new System.Windows.Forms.Padding(0, 6, 0, 6);
-            this.button1.Size = new System.Drawing.Size(236, 46);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "Corrigir CefSharp";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btAppStatusFixCefSharp.AutoSize = true;
+            this.btAppStatusFixCefSharp.Location = new System.Drawing.Point(4, 112);
+            this.btAppStatusFixCefSharp.Margin = new System.Windows.Forms.Padding(4);
+            this.btAppStatusFixCefSharp.Name = "btAppStatusFixCefSharp";
+            this.btAppStatusFixCefSharp.Padding = new System.Windows.Forms.Padding(0, 6, 0, 6);
+            this.btAppStatusFixCefSharp.Size = new System.Drawing.Size(236, 46);
+            this.btAppStatusFixCefSharp.TabIndex = 2;
+            this.btAppStatusFixCefSharp.Text = "Corrigir CefSharp";
+            this.btAppStatusFixCefSharp.UseVisualStyleBackColor = true;
+            this.btAppStatusFixCefSharp.Click += new System.EventHandler(this.btAppStatusFixCefSharp_Click);
             // 
             // btAppStatusStopNodeServer
             // 
@@ -1170,7 +1170,7 @@ namespace BridaTia {
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.button2);
+            this.groupBox2.Controls.Add(this.btSettingValidateDB);
             this.groupBox2.Controls.Add(this.txtSettingDB);
             this.groupBox2.Controls.Add(this.txtSettingDBUser);
             this.groupBox2.Controls.Add(this.Label5);
@@ -1186,16 +1186,16 @@ namespace BridaTia {
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Base de dados (apenas para servidor)";
             // 
-            // button2
+            // btSettingValidateDB
             // 
-            this.button2.Location = new System.Drawing.Point(689, 38);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(101, 29);
-            this.button2.TabIndex = 10;
-            this.button2.Text = "Validar";
-            this.toolTip1.SetToolTip(this.button2, "Validar conexão com a base de dados. Só pode ser utilizado no servidor.");
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btSettingValidateDB.Location = new System.Drawing.Point(689, 38);
+            this.btSettingValidateDB.Name = "btSettingValidateDB";
+            this.btSettingValidateDB.Size = new System.Drawing.Size(101, 29);
+            this.btSettingValidateDB.TabIndex = 10;
+            this.btSettingValidateDB.Text = "Validar";
+            this.toolTip1.SetToolTip(this.btSettingValidateDB, "Validar conexão com a base de dados. Só pode ser utilizado no servidor.");
+            this.btSettingValidateDB.UseVisualStyleBackColor = true;
+            this.btSettingValidateDB.Click += new System.EventHandler(this.btSettingValidateDB_Click);
             // 
             // txtSettingDB
             // 
@@ -1364,8 +1364,8 @@ namespace BridaTia {
             this.Text = "Definições";
             this.Load += new System.EventHandler(this.formSetting_Load);
             this.TabControl1.ResumeLayout(false);
-            this.TabPage1.ResumeLayout(false);
-            this.TabPage1.PerformLayout();
+            this.tabTestMode.ResumeLayout(false);
+            this.tabTestMode.PerformLayout();
             this.tabAppServer.ResumeLayout(false);
             this.TableLayoutPanel3.ResumeLayout(false);
             this.TableLayoutPanel3.PerformLayout();

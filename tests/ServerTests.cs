@@ -35,9 +35,9 @@ namespace BridaTia.Tests
             Assert.True(WaitFor(() => Answers(3306)));
             form.TabControl1.SelectedTab = form.tabDBServer;
 
-            Click(form, "button2");
+            Click(form, "btSettingValidateDB");
             form.txtSettingDBPass.Text = "wrong";
-            Click(form, "button2");
+            Click(form, "btSettingValidateDB");
 
             Assert.Equal(4, Messages.Count);
             Assert.Equal("Esta funcionalidade só pode ser usada no servidor", Messages[0]);

@@ -122,7 +122,7 @@ namespace BridaTia.Tests
             form.txtTestModePass.Text = "TEST_MODE_PASSWORD_PLACEHOLDER";
             Click(form, "btTestMode");
             form.TabControl1.SelectedTab = form.tabDBServer;
-            form.TabControl1.SelectedTab = form.TabPage1;
+            form.TabControl1.SelectedTab = form.tabTestMode;
             Field<TextBox>(form, "txtDeskSynchServer").Text = " https://sync.local ";
             Click(form, "btDeskSynchServerSave");
 
@@ -178,7 +178,7 @@ namespace BridaTia.Tests
             Click(form, "btOpenAnyDesk");
             form.TabControl1.SelectedTab = form.tabAppServer;
             Click(form, "btAppStatusInstall");
-            Click(form, "button1");
+            Click(form, "btAppStatusFixCefSharp");
 
             Assert.True(WaitFor(() => installers.All(i => File.Exists(Path.Combine(BinDir, i + ".log")))));
             Assert.Equal("A pasta de instalação (Installation folder) deve ser obrigatoriamente: \n\n" + ServerDir + "\n\nPara evitar erros, foi copiado o nome da pasta", Messages.Single());
@@ -190,7 +190,7 @@ namespace BridaTia.Tests
         {
             RunFrom(ServerDir);
             formSetting form = ShowTab(f => f.tabAppServer);
-            Click(form, "button1");
+            Click(form, "btAppStatusFixCefSharp");
 
             Assert.Equal(new[] { "Não foi encontrado o ficheiro de instalação.\n\nTenta instalar manualmente o ficheiro VisualCplus.exe" }, Messages);
         }
