@@ -44,15 +44,15 @@ namespace BridaTia
         private static string setUrlDbAuthParams()
         {
             // encode DB AUTH PARAMS
-            _public_functions._dbAuth _dbAut = new _dbAuth();
-            _dbAut.server = _public_variables.MAIN_SERVER;
-            _dbAut.db = _public_variables.MYSQL_DATA_BASE;
-            _dbAut.dbuser = _public_variables.MYSQL_USER;
-            _dbAut.dbuserpw = _public_variables.MYSQL_USER_PW;
+            _public_functions._dbAuth dbAuth = new _dbAuth();
+            dbAuth.server = _public_variables.MAIN_SERVER;
+            dbAuth.db = _public_variables.MYSQL_DATA_BASE;
+            dbAuth.dbuser = _public_variables.MYSQL_USER;
+            dbAuth.dbuserpw = _public_variables.MYSQL_USER_PW;
 
-            string strJasonParam = JsonConvert.SerializeObject(_dbAut);
+            string strJsonParam = JsonConvert.SerializeObject(dbAuth);
 
-            return "&dbauth=" + _public_functions.base64Encode(strJasonParam);
+            return "&dbauth=" + _public_functions.base64Encode(strJsonParam);
         }
 
         public class _dbAuth
@@ -68,14 +68,14 @@ namespace BridaTia
         public static string declareCoxUrlVariable(string varName,string root, string cox, bool withParams = true)
         {
             string url = "http://" + _public_variables.MAIN_SERVER + ":" + _public_variables.APACHE_PORT + "/";
-            string URL_TESTE = url + root;
+            string urlRoot = url + root;
 
             // add server params
             string paramsFrom = "&sds=1" + @"&sdcompvers=" + _public_variables.DESKTOP_COMPILATION_VERSION + "&" + _public_functions.setUrlDbAuthParams();
             if (!withParams)
                 paramsFrom = "";
 
-            return "var " + varName + " = '"+ URL_TESTE + cox + paramsFrom + "';";
+            return "var " + varName + " = '"+ urlRoot + cox + paramsFrom + "';";
         }
 
         public string getPhpContent(string attr, List<string[]> contentList, int idx)
@@ -167,18 +167,18 @@ namespace BridaTia
 
         }
 
-        public static string decryptText(string encrytedText)
+        public static string decryptText(string encryptedText)
         {
-            if (string.IsNullOrEmpty(encrytedText))
+            if (string.IsNullOrEmpty(encryptedText))
                 return string.Empty;
 
             // Decrypt
             System.Security.Cryptography.CryptoStream cryptoStream;
-            byte[] decryptedText = System.Convert.FromBase64String(encrytedText);
+            byte[] encryptedBytes = System.Convert.FromBase64String(encryptedText);
 
-            MemoryStream memoryStream = new MemoryStream(decryptedText);
+            MemoryStream memoryStream = new MemoryStream(encryptedBytes);
             cryptoStream = new System.Security.Cryptography.CryptoStream(memoryStream, decryptor, System.Security.Cryptography.CryptoStreamMode.Read);
-            byte[] decrypted = new byte[decryptedText.Length + 1];
+            byte[] decrypted = new byte[encryptedBytes.Length + 1];
             int decryptedLength = cryptoStream.Read(decrypted, 0, decrypted.Length);
 
             // Terminate
@@ -190,7 +190,7 @@ namespace BridaTia
 
         public static void getServersParams()
         {
-            _public_functions._dbAuth _dbAut = new _dbAuth();
+            _public_functions._dbAuth dbAuth = new _dbAuth();
             while (true)
             {
                 string getDirPath = directoryLocal();
@@ -201,17 +201,17 @@ namespace BridaTia
                 }
 
                 string getComplete = getDirPath + "server.txt";
-                string pass = "";
+                string settingsText = "";
                 if (File.Exists(getComplete))
                 {
                     StreamReader objReader = new StreamReader(getComplete);
                     try
                     {
-                        pass = objReader.ReadLine().Trim();
+                        settingsText = objReader.ReadLine().Trim();
                         objReader.Close();
 
-                        pass = base64Decode(pass);
-                        JObject rss = JObject.Parse(pass);
+                        settingsText = base64Decode(settingsText);
+                        JObject rss = JObject.Parse(settingsText);
                         _public_variables.MAIN_SERVER = ((JValue)rss.SelectToken("server")).ToString();
                         _public_variables.MYSQL_DATA_BASE = ((JValue)rss.SelectToken("db")).ToString();
                         _public_variables.MYSQL_USER = ((JValue)rss.SelectToken("dbuser")).ToString();
@@ -228,7 +228,7 @@ namespace BridaTia
                 else
                 {
                     string path = Path.Combine(getDirPath, "server.txt");
-                    File.WriteAllText(path, _public_functions.base64Encode(JsonConvert.SerializeObject(_dbAut)));
+                    File.WriteAllText(path, _public_functions.base64Encode(JsonConvert.SerializeObject(dbAuth)));
                 }
             }//end while
         }
@@ -283,15 +283,15 @@ namespace BridaTia
                     serverName = serverName + "_start.bat";
                     serverName = _public_variables.APPLICATION_SERVER_DIR + "/" + serverName;
 
-                    Process objfrmHttpServer = new Process();
-                    objfrmHttpServer.EnableRaisingEvents = true;
+                    Process serverProcess = new Process();
+                    serverProcess.EnableRaisingEvents = true;
 
-                    objfrmHttpServer.StartInfo.FileName = serverName;
-                    objfrmHttpServer.StartInfo.CreateNoWindow = true;
-                    objfrmHttpServer.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                    serverProcess.StartInfo.FileName = serverName;
+                    serverProcess.StartInfo.CreateNoWindow = true;
+                    serverProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
-                    objfrmHttpServer.Start();
-                    objfrmHttpServer.Dispose();
+                    serverProcess.Start();
+                    serverProcess.Dispose();
                 }
 
             }
@@ -349,16 +349,16 @@ namespace BridaTia
         {
             string getDirPath = directoryLocal();
             string getComplete = getDirPath + LAST_PAGE_VISITED;
-            string pass = "";
+            string lastPage = "";
             if (File.Exists(getComplete))
             {
                 StreamReader objReader = new StreamReader(getComplete);
                 try
                 {
-                    pass = objReader.ReadLine().Trim();
+                    lastPage = objReader.ReadLine().Trim();
                     objReader.Close();
 
-                    return pass;
+                    return lastPage;
                 }
                 catch (System.Exception)
                 {
@@ -511,11 +511,11 @@ namespace BridaTia
                     return;
                 }
 
-                Process objfrmHttpServer = new Process();
-                objfrmHttpServer.StartInfo.FileName = serverFilePath;
-                objfrmHttpServer.StartInfo.CreateNoWindow = true;
-                objfrmHttpServer.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                objfrmHttpServer.Start();
+                Process serverProcess = new Process();
+                serverProcess.StartInfo.FileName = serverFilePath;
+                serverProcess.StartInfo.CreateNoWindow = true;
+                serverProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                serverProcess.Start();
             }
             catch (System.Exception ex)
             {

@@ -19,7 +19,7 @@ namespace BridaTia
         string CURRENT_PAGE_TITLE = "";
 
         
-        string desableRightClick = "<script>document.addEventListener('contextmenu', function(event){event.preventDefault();}, false);</script>";
+        string disableRightClick = "<script>document.addEventListener('contextmenu', function(event){event.preventDefault();}, false);</script>";
 
         public formMainForm()
         {

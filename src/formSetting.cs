@@ -182,7 +182,7 @@ namespace BridaTia {
                 string destinoDir = _public_variables.APPLICATION_SERVER_DIR;
                 string rootApplicationdir = Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1));
                 string xamppFileZip = (rootApplicationdir + "xampp_pre_config.zip");
-                bool extractionDataBase = false;
+                bool serverExtracted = false;
                 if (File.Exists(xamppFileZip)) {
                     try {
                         DialogResult resultadoDialog = MessageBox.Show("Tem a certeza que deseja instalar o servidor aplicacional? \n\nOBS: Esta operação pode demorar alguns minutos.", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -195,7 +195,7 @@ namespace BridaTia {
                             return;
                         }
                         _public_functions.extractFile(xamppFileZip, destinoDir);
-                        extractionDataBase = true;
+                        serverExtracted = true;
                     }
                     catch (Exception exception) {
                         _public_functions.saveLogError(exception);
@@ -205,14 +205,14 @@ namespace BridaTia {
                     MessageBox.Show("Não foi encontrado ficheiro do servidor aplicacional pré-configurado.");
                 }
                 string dialogMsg = "";
-                if (extractionDataBase) {
+                if (serverExtracted) {
                     dialogMsg += "\nServidor aplicacional pré-configurado restaurado com sucesso.";
                 }
                 else {
                     dialogMsg = "Não foi possível restaurar o servidor aplicacional pré-configurado.";
                 }
                 MessageBox.Show(dialogMsg);
-                if (extractionDataBase) {
+                if (serverExtracted) {
                     DialogResult resultadoDialog = MessageBox.Show("Deseja restaurar os aplicativos?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if ((resultadoDialog == DialogResult.Yes)) {
                         this.btAppStatusRestore.PerformClick();
@@ -300,8 +300,8 @@ namespace BridaTia {
                 string rootApplicationdir = Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1));
                 string phpIniZipFile = (rootApplicationdir + "php_ini.zip");
                 string libsodiumZipFile = (rootApplicationdir + "libsodium.zip");
-                string apachConfZip = (rootApplicationdir + "sdesktop_suite.zip");
-                bool phpiniExtracted = false;
+                string appsZipFile = (rootApplicationdir + "sdesktop_suite.zip");
+                bool phpiniChanged = false;
                 bool sodiumExtracted = false;
                 bool appExtracted = false;
                 try {
@@ -336,7 +336,7 @@ namespace BridaTia {
                                 string phpFileDirPath = (dirAppPath + "php/");
                                 string filePhpIniPath = Path.Combine(phpFileDirPath, "php.ini");
                                 File.WriteAllText(filePhpIniPath, phpiniContent);
-                                phpiniExtracted = true;
+                                phpiniChanged = true;
                             }
                         }
                     }
@@ -364,10 +364,10 @@ namespace BridaTia {
                     MessageBox.Show("Não foi encotrado o ficheiro \'libsodium.dll\' de instalação. Por favor, configurar a extensão \'libsodium\' manualmente");
                 }
                 // aplicativos
-                if (File.Exists(apachConfZip)) {
+                if (File.Exists(appsZipFile)) {
                     try {
                         string appFileDirPath = (dirAppPath + "htdocs");
-                        _public_functions.extractFile(apachConfZip, appFileDirPath);
+                        _public_functions.extractFile(appsZipFile, appFileDirPath);
                         appExtracted = true;
                         string setFileFirstRunReview = Path.Combine(appFileDirPath, _public_variables.APPLICATION_NEED_DB_REVIEW_FILE_NAME);
                         File.WriteAllText(setFileFirstRunReview, "1");
@@ -383,7 +383,7 @@ namespace BridaTia {
                 string titleMsg = "";
                 MessageBoxButtons messageButton = MessageBoxButtons.OK;
                 MessageBoxIcon icon = MessageBoxIcon.None;
-                if (phpiniExtracted) {
+                if (phpiniChanged) {
                     res = (res + "\nPHP.ini restaurado com sucesso.");
                 }
                 if (sodiumExtracted) {
@@ -493,13 +493,13 @@ namespace BridaTia {
                     string toFind = "";
                     string finalMsg = "";
                     bool foundPort = false;
-                    foreach (string textoExtensao in portsToChange) {
+                    foreach (string portPrefix in portsToChange) {
                         for (int x = 20; (x <= 50000); x = (x + 1)) {
-                            toFind = (textoExtensao + x);
+                            toFind = (portPrefix + x);
                             if ((x.ToString() != portArbitario)) {
                                 if (System.Text.RegularExpressions.Regex.IsMatch(conteudoHttpConf, toFind + "\\b")) {
-                                    conteudoHttpConf = System.Text.RegularExpressions.Regex.Replace(conteudoHttpConf, toFind + "\\b", (textoExtensao + portArbitario));
-                                    finalMsg = (finalMsg + (toFind + ("  ->  " + (textoExtensao + (portArbitario + "\n")))));
+                                    conteudoHttpConf = System.Text.RegularExpressions.Regex.Replace(conteudoHttpConf, toFind + "\\b", (portPrefix + portArbitario));
+                                    finalMsg = (finalMsg + (toFind + ("  ->  " + (portPrefix + (portArbitario + "\n")))));
                                     foundPort = true;
                                     break;
                                 }
@@ -520,8 +520,8 @@ namespace BridaTia {
                 }
                 // ssl file
                 if (File.Exists(filePathSslConf)) {
-                    string conteudoHttpConf = File.ReadAllText(filePathSslConf);
-                    conteudoHttpConf = _public_functions.replaceExtraSpace(conteudoHttpConf);
+                    string conteudoSslConf = File.ReadAllText(filePathSslConf);
+                    conteudoSslConf = _public_functions.replaceExtraSpace(conteudoSslConf);
                     string[] portsToChange = new string[] {
                             "Listen ",
                             "VirtualHost _default_:",
@@ -529,18 +529,18 @@ namespace BridaTia {
                             "www.example.com:"};
                     string finalMsg = "";
                     bool foundPort = false;
-                    string portOFusar = "7444";
-                    foreach (string textoExtensao in portsToChange) {
-                        string texto_a_procurar = (textoExtensao + 443);
-                        if (System.Text.RegularExpressions.Regex.IsMatch(conteudoHttpConf, System.Text.RegularExpressions.Regex.Escape(texto_a_procurar) + "\\b")) {
-                            conteudoHttpConf = System.Text.RegularExpressions.Regex.Replace(conteudoHttpConf, System.Text.RegularExpressions.Regex.Escape(texto_a_procurar) + "\\b", (textoExtensao + portOFusar));
-                            finalMsg = (finalMsg + (texto_a_procurar + ("  ->  " + (textoExtensao + (portOFusar + "\n")))));
+                    string sslPort = "7444";
+                    foreach (string portPrefix in portsToChange) {
+                        string texto_a_procurar = (portPrefix + 443);
+                        if (System.Text.RegularExpressions.Regex.IsMatch(conteudoSslConf, System.Text.RegularExpressions.Regex.Escape(texto_a_procurar) + "\\b")) {
+                            conteudoSslConf = System.Text.RegularExpressions.Regex.Replace(conteudoSslConf, System.Text.RegularExpressions.Regex.Escape(texto_a_procurar) + "\\b", (portPrefix + sslPort));
+                            finalMsg = (finalMsg + (texto_a_procurar + ("  ->  " + (portPrefix + (sslPort + "\n")))));
                             foundPort = true;
                         }
                     }
                     if (foundPort) {
                         string filePhpIniPath = Path.Combine(filePathSslConf, "");
-                        File.WriteAllText(filePhpIniPath, conteudoHttpConf);
+                        File.WriteAllText(filePhpIniPath, conteudoSslConf);
                         MessageBox.Show(("Alteração feita em \'" + (filePathSslConf + ("\'\n\n" + finalMsg))));
                     }
                     else {
