@@ -140,11 +140,10 @@ namespace BridaTia
 
         public static string encryptText(string text)
         {
-            string encryptString = text;
-            if (!(string.IsNullOrEmpty(encryptString)))
+            if (!(string.IsNullOrEmpty(text)))
             {
                 // Encrypt
-                byte[] raw = enc.GetBytes(encryptString);
+                byte[] raw = enc.GetBytes(text);
                 MemoryStream memoryStream = new MemoryStream();
                 System.Security.Cryptography.CryptoStream cryptoStream;
                 cryptoStream = new System.Security.Cryptography.CryptoStream(memoryStream, encryptor, System.Security.Cryptography.CryptoStreamMode.Write);
@@ -336,12 +335,7 @@ namespace BridaTia
 
         public static string replaceExtraSpace(string input)
         {
-            string pattern = @"[ \t]+";
-            string replacement = " ";
-
-            Regex rgx = new Regex(pattern);
-            string result = rgx.Replace(input, replacement);
-            return result;
+            return Regex.Replace(input, @"[ \t]+", " ");
         }
 
         private static string LAST_PAGE_VISITED = "serp_lastpage.txt";
@@ -368,7 +362,7 @@ namespace BridaTia
             else
             {
                 //Create a file to write to.
-                using (StreamWriter objFile = File.Exists(getComplete) ? File.AppendText(getComplete) : File.CreateText(getComplete))
+                using (StreamWriter objFile = File.CreateText(getComplete))
                 {
                     objFile.WriteLine("");
                 }
@@ -423,8 +417,8 @@ namespace BridaTia
                 if (!File.Exists(pathString))
                 {
                     //Create a file to write to.
-                    using (StreamWriter fsLogFile = File.Exists(pathString) ? File.AppendText(pathString) : File.CreateText(pathString))
-                        {
+                    using (StreamWriter fsLogFile = File.CreateText(pathString))
+                    {
                     }
                 }
 
@@ -486,15 +480,7 @@ namespace BridaTia
             else
             {
                 IPAddress ipAddress;
-                bool result = IPAddress.TryParse(ipAddressString, out ipAddress);
-                if (result)
-                {
-                    return true;
-                }
-                else
-                {
-                    return false;
-                }
+                return IPAddress.TryParse(ipAddressString, out ipAddress);
             }
         }
 

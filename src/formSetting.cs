@@ -166,8 +166,7 @@ namespace BridaTia {
                 dbAuth.dbuserpw = pw;
                 dbAuth.applicationpath = _public_functions.base64Encode(_public_variables.APPLICATION_SERVER_DIR);
                 dbAuth.apachePort = _public_variables.APACHE_PORT;
-                string existingJsonSubfolders = _public_functions.directoryLocal();
-                string fileJsonPath = Path.Combine(existingJsonSubfolders, "server.txt");
+                string fileJsonPath = Path.Combine(_public_functions.directoryLocal(), "server.txt");
                 File.WriteAllText(fileJsonPath, _public_functions.base64Encode(Newtonsoft.Json.JsonConvert.SerializeObject(dbAuth)));
                 this.DialogResult = DialogResult.OK;
                 this.Close();
@@ -225,7 +224,6 @@ namespace BridaTia {
         }
         
         private void settingStartInstallation(int type = 1) {
-            string fileExecutable = "\\\\";
             string fileName = "xampp-windows-x64-7.2.34-0-VC15-installer.exe";
             if ((type == 2)) {
                 fileName = "VisualCplus.exe";
@@ -233,7 +231,7 @@ namespace BridaTia {
             if ((type == 3)) {
                 fileName = "AnyDesk_1.exe";
             }
-            fileExecutable = (Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1)) + fileName);
+            string fileExecutable = (Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1)) + fileName);
             if (File.Exists(fileExecutable)) {
                 if ((type == 1)) {
                     MessageBox.Show(("A pasta de instalação (Installation folder) deve ser obrigatoriamente: \n\n" + (_public_variables.APPLICATION_SERVER_DIR + ("\n\nPara evitar erros, foi copiado o nome da pasta"))));
@@ -298,7 +296,6 @@ namespace BridaTia {
             try {
                 string dirAppPath = (_public_variables.APPLICATION_SERVER_DIR + "/");
                 string rootApplicationdir = Application.ExecutablePath.Substring(0, (Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar) + 1));
-                string phpIniZipFile = (rootApplicationdir + "php_ini.zip");
                 string libsodiumZipFile = (rootApplicationdir + "libsodium.zip");
                 string appsZipFile = (rootApplicationdir + "sdesktop_suite.zip");
                 bool phpiniChanged = false;
@@ -333,9 +330,7 @@ namespace BridaTia {
                                 }
                             }
                             if ((alterado == true)) {
-                                string phpFileDirPath = (dirAppPath + "php/");
-                                string filePhpIniPath = Path.Combine(phpFileDirPath, "php.ini");
-                                File.WriteAllText(filePhpIniPath, phpiniContent);
+                                File.WriteAllText(phpIniFile, phpiniContent);
                                 phpiniChanged = true;
                             }
                         }
@@ -451,9 +446,6 @@ namespace BridaTia {
         
         private void btAppStatusSaveFolder_Click(object sender, System.EventArgs e) {
             try {
-                string currentFolder = this.txtApplicationDir.Text.Trim();
-                if (Directory.Exists(currentFolder)) {
-                }
                 DialogResult dialogResult = this.folderBrowserDialog1.ShowDialog();
                 if ((dialogResult == DialogResult.OK)) {
                     this.txtApplicationDir.Text = folderBrowserDialog1.SelectedPath;
@@ -465,8 +457,7 @@ namespace BridaTia {
                     dbAuth.dbuserpw = _public_variables.MYSQL_USER_PW;
                     dbAuth.applicationpath = _public_functions.base64Encode(this.txtApplicationDir.Text);
                     _public_variables.APPLICATION_SERVER_DIR = this.txtApplicationDir.Text;
-                    string existingJsonSubfolders = _public_functions.directoryLocal();
-                    string fileJsonPath = Path.Combine(existingJsonSubfolders, "server.txt");
+                    string fileJsonPath = Path.Combine(_public_functions.directoryLocal(), "server.txt");
                     File.WriteAllText(fileJsonPath, _public_functions.base64Encode(Newtonsoft.Json.JsonConvert.SerializeObject(dbAuth)));
                     DialogResult = DialogResult.OK;
                 }
@@ -482,8 +473,6 @@ namespace BridaTia {
                 string rootApplicationdir = (_public_variables.APPLICATION_SERVER_DIR + "/");
                 string filePathHttpConf = (rootApplicationdir + "apache/conf/httpd.conf");
                 string filePathSslConf = (rootApplicationdir + "apache/conf/extra/httpd-ssl.conf");
-                bool httpConfAlterado = false;
-                bool sslConfAlterado = false;
                 if (File.Exists(filePathHttpConf)) {
                     string conteudoHttpConf = File.ReadAllText(filePathHttpConf);
                     conteudoHttpConf = _public_functions.replaceExtraSpace(conteudoHttpConf);
@@ -507,8 +496,7 @@ namespace BridaTia {
                         }
                     }
                     if (foundPort) {
-                        string filePhpIniPath = Path.Combine(filePathHttpConf, "");
-                        File.WriteAllText(filePhpIniPath, conteudoHttpConf);
+                        File.WriteAllText(filePathHttpConf, conteudoHttpConf);
                         MessageBox.Show(("Alteração feita \'" + (filePathHttpConf + ("\'\n\n" + finalMsg))));
                     }
                     else {
@@ -539,8 +527,7 @@ namespace BridaTia {
                         }
                     }
                     if (foundPort) {
-                        string filePhpIniPath = Path.Combine(filePathSslConf, "");
-                        File.WriteAllText(filePhpIniPath, conteudoSslConf);
+                        File.WriteAllText(filePathSslConf, conteudoSslConf);
                         MessageBox.Show(("Alteração feita em \'" + (filePathSslConf + ("\'\n\n" + finalMsg))));
                     }
                     else {
