@@ -469,7 +469,7 @@ namespace BridaTia {
         
         private void btAppStatusChangeAppPort_Click(object sender, System.EventArgs e) {
             try {
-                string portArbitario = "25319";
+                string portArbitario = _public_variables.APACHE_PORT;
                 string rootApplicationdir = (_public_variables.APPLICATION_SERVER_DIR + "/");
                 string filePathHttpConf = (rootApplicationdir + "apache/conf/httpd.conf");
                 string filePathSslConf = (rootApplicationdir + "apache/conf/extra/httpd-ssl.conf");
