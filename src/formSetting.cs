@@ -84,7 +84,7 @@ namespace BridaTia {
         
         private System.Windows.Forms.TextBox txtDeskSynchServer;
         
-        private System.Windows.Forms.Button btDesktopSynchRestar;
+        private System.Windows.Forms.Button btDesktopSynchResume;
         
         private System.Windows.Forms.Button btDesktopSynchStop;
         
@@ -585,7 +585,7 @@ namespace BridaTia {
             }
         }
         
-        private void btDesktopSynchRestar_Click(object sender, System.EventArgs e) {
+        private void btDesktopSynchResume_Click(object sender, System.EventArgs e) {
             try {
                 string dirItemSaveFile = _public_variables.APPLICATION_SERVER_DIR + "\\htdocs\\" + _public_variables.ROOT_SSETT;
                 string setFileName = "Synch_Local_To_Online_Status.txt";
@@ -709,7 +709,7 @@ namespace BridaTia {
             this.TabControl1 = new System.Windows.Forms.TabControl();
             this.tabTestMode = new System.Windows.Forms.TabPage();
             this.btOpenAnyDesk = new System.Windows.Forms.Button();
-            this.btDesktopSynchRestar = new System.Windows.Forms.Button();
+            this.btDesktopSynchResume = new System.Windows.Forms.Button();
             this.btDesktopSynchStop = new System.Windows.Forms.Button();
             this.btDeskSynchServerSave = new System.Windows.Forms.Button();
             this.txtDeskSynchServer = new System.Windows.Forms.TextBox();
@@ -783,7 +783,7 @@ namespace BridaTia {
             // tabTestMode
             // 
             this.tabTestMode.Controls.Add(this.btOpenAnyDesk);
-            this.tabTestMode.Controls.Add(this.btDesktopSynchRestar);
+            this.tabTestMode.Controls.Add(this.btDesktopSynchResume);
             this.tabTestMode.Controls.Add(this.btDesktopSynchStop);
             this.tabTestMode.Controls.Add(this.btDeskSynchServerSave);
             this.tabTestMode.Controls.Add(this.txtDeskSynchServer);
@@ -808,15 +808,15 @@ namespace BridaTia {
             this.btOpenAnyDesk.UseVisualStyleBackColor = true;
             this.btOpenAnyDesk.Click += new System.EventHandler(this.btOpenAnyDesk_Click);
             // 
-            // btDesktopSynchRestar
+            // btDesktopSynchResume
             // 
-            this.btDesktopSynchRestar.Location = new System.Drawing.Point(108, 155);
-            this.btDesktopSynchRestar.Name = "btDesktopSynchRestar";
-            this.btDesktopSynchRestar.Size = new System.Drawing.Size(224, 32);
-            this.btDesktopSynchRestar.TabIndex = 5;
-            this.btDesktopSynchRestar.Text = "Retomar sincronização";
-            this.btDesktopSynchRestar.UseVisualStyleBackColor = true;
-            this.btDesktopSynchRestar.Click += new System.EventHandler(this.btDesktopSynchRestar_Click);
+            this.btDesktopSynchResume.Location = new System.Drawing.Point(108, 155);
+            this.btDesktopSynchResume.Name = "btDesktopSynchResume";
+            this.btDesktopSynchResume.Size = new System.Drawing.Size(224, 32);
+            this.btDesktopSynchResume.TabIndex = 5;
+            this.btDesktopSynchResume.Text = "Retomar sincronização";
+            this.btDesktopSynchResume.UseVisualStyleBackColor = true;
+            this.btDesktopSynchResume.Click += new System.EventHandler(this.btDesktopSynchResume_Click);
             // 
             // btDesktopSynchStop
             // 

@@ -137,7 +137,7 @@ namespace BridaTia.Tests
             string status = ServerDir + "/htdocs/ssetting_desk/Synch_Local_To_Online_Status.txt";
             Click(form, "btDesktopSynchStop");
             Assert.Equal("0", File.ReadAllText(status));
-            Click(form, "btDesktopSynchRestar");
+            Click(form, "btDesktopSynchResume");
             Assert.Equal("1", File.ReadAllText(status));
         }
 
