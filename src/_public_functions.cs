@@ -414,14 +414,6 @@ namespace BridaTia
 
                 string pathString = Path.Combine(filePath, logFile);
 
-                if (!File.Exists(pathString))
-                {
-                    //Create a file to write to.
-                    using (StreamWriter fsLogFile = File.CreateText(pathString))
-                    {
-                    }
-                }
-
                 File.AppendAllText(pathString, fileContent);
             }
             catch (Exception ex)
